@@ -142,11 +142,11 @@ public class SettingWindow : UIWindow
 		{
 			if (soundManager.GetSESwitch())
 			{
-				spSoundOff.gameObject.SetActive(false);
+				spSoundOff.SetActive(false);
 			}
 			else
 			{
-				spSoundOff.gameObject.SetActive(true);
+				spSoundOff.SetActive(true);
 			}
 		}
 		
@@ -155,11 +155,11 @@ public class SettingWindow : UIWindow
 		{
 			if (soundManager.GetBGMSwitch())
 			{
-				spMusicOff.gameObject.SetActive(false);
+				spMusicOff.SetActive(false);
 			}
 			else
 			{
-				spMusicOff.gameObject.SetActive(true);
+				spMusicOff.SetActive(true);
 			}
 		}
 		
