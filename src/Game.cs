@@ -49,7 +49,7 @@ public static class GameEvent
 
 		public static void Send(string name)
 		{
-			foreach (var ((n, key), (target, method)) in listeners)
+			foreach (var ((n, _), (target, method)) in listeners)
 				if (n == name) target.GetType().GetMethod(method).Invoke(target, null);
 		}
 }
